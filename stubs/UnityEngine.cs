@@ -65,8 +65,8 @@ namespace UnityEngine
         // A turn of some degrees about one axis.
         private static Quaternion Turn(float degrees, float x, float y, float z)
         {
-            float s = MathF.Sin(degrees * MathF.PI / 360f);
-            return new Quaternion(x * s, y * s, z * s, MathF.Cos(degrees * MathF.PI / 360f));
+            float half = degrees * MathF.PI / 360f, s = MathF.Sin(half);
+            return new Quaternion(x * s, y * s, z * s, MathF.Cos(half));
         }
 
         // About z, then x, then y, as the engine turns.
