@@ -45,7 +45,7 @@ public class Record : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
     {
         Mensaje.GetComponent<Text>().text = string.Empty;
         ellapsedTime = Time.time - startTime;
-		if (Microphone.IsRecording (Microphone.devices [0])) 
+		if (aud.clip != null) 
 		{   
 			Microphone.End(Microphone.devices[0]);
             if (ellapsedTime > 1.5)

@@ -71,11 +71,9 @@ public class RecordTests
     }
 
     [Fact]
-    public void ReleaseAfterTheRecordingsCapDoesNothing()
+    public void ReleaseAfterTheRecordingsCapIsPlayedBack()
     {
-        Scene scene = new Scene();
-        Assert.DoesNotContain("plays", Record(scene, 21));
-        Assert.Empty(scene.mensaje.text);
+        Assert.Contains("plays recording", Record(new Scene(), 21));
     }
 
     [Theory]
