@@ -110,7 +110,6 @@ namespace UnityEngine
     public class AudioClip
     {
         public string name;
-        public float length;
     }
 
     public class Material
@@ -140,22 +139,16 @@ namespace UnityEngine
     public static class Microphone
     {
         public static string[] devices = { "Microphone" };
-        private static AudioClip recording;
-        private static float startTime;
 
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
         {
             Console.WriteLine(deviceName + " records");
-            startTime = Time.time;
-            return recording = new AudioClip { name = "recording", length = lengthSec };
+            return new AudioClip { name = "recording" };
         }
-
-        public static bool IsRecording(string deviceName) => recording != null && Time.time - startTime < recording.length;
 
         public static void End(string deviceName)
         {
             Console.WriteLine(deviceName + " stops");
-            recording = null;
         }
     }
 }
