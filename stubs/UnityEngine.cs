@@ -135,7 +135,7 @@ namespace UnityEngine
         public static void Vibrate() => Console.WriteLine("Handheld vibrates");
     }
 
-    // One microphone; its clip does not loop, so it stops once the clip is full.
+    // One microphone, which prints when it starts and stops.
     public static class Microphone
     {
         public static string[] devices = { "Microphone" };
