@@ -7,7 +7,7 @@ namespace GoogleMobileAds.Common
     /// </summary>
     internal interface IGoogleMobileAdsBannerClient
     {
-        void CreateBannerView(string adUnitId, Api.AdSize adSize, AdPosition position);
+        void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
 
         void LoadAd(AdRequest request);
 
