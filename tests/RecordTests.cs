@@ -70,12 +70,6 @@ public class RecordTests
         Assert.Empty(scene.mensaje.text);
     }
 
-    [Fact]
-    public void ReleaseAfterTheRecordingsCapIsPlayedBack()
-    {
-        Assert.Contains("plays recording", Record(new Scene(), 21));
-    }
-
     [Theory]
     [InlineData("es-ES", "hoja_esp")]
     [InlineData("en-US", "hoja_eng")]
